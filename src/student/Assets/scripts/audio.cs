@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class audio : MonoBehaviour
+{  
+    public void playClickSound()
+    {
+        GetComponent<AudioSource>().Play();
+    }
+}
