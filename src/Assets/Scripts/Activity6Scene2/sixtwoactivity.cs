@@ -201,5 +201,10 @@ public class sixtwoactivity : MonoBehaviour
     {
         sonuc2button.SetActive(true);
     }
+    public void kapatbuttonClicked()
+    {
+        Activity6Scene2.SetActive(false);
+        Activity6Scene3.SetActive(true);
+    }
     
 }
