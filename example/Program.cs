@@ -187,7 +187,11 @@ public class Scene
             }
             dropdown.value = dropdown.options.FindIndex(o => o.text == text);
         }
-        return field is TMP_InputField || field is TMP_Dropdown;
+        else
+        {
+            return false;
+        }
+        return true;
     }
 
     private bool Click(string line)
