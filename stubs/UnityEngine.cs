@@ -71,7 +71,6 @@ namespace UnityEngine
 
         public void SetParent(Transform newParent)
         {
-            parent?.children.Remove(this);
             parent = newParent;
             newParent.children.Add(this);
         }
